@@ -133,4 +133,36 @@ namespace Microsoft.Expression.Web.Interop.Designer
 			get;
 		}
 	}
+
+	[CompilerGenerated, Guid("332C4425-26CB-11D0-B483-00C04FD90119"), ComImport, TypeIdentifier]
+	public interface IHTMLDocument2
+	{
+		IHTMLFramesCollection2 frames
+		{
+			[DispId(0x3fb)][return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		IHTMLWindow2 parentWindow
+		{
+			[DispId(0x40a)][return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+	}
+
+	[CompilerGenerated, Guid("8B757A05-A898-4910-B4A3-42DFF5C6B016"), ComImport, TypeIdentifier]
+	public interface DesignerDocument : IHTMLDocument2
+	{
+		void parseCodeChanges();
+	}
+
+	[CompilerGenerated, Guid("3050F32D-98B5-11CF-BB82-00AA00BDCE0B"), ComImport, TypeIdentifier]
+	public interface EventObject
+	{
+		IHTMLElement srcElement
+		{
+			[DispId(0x3e9)][return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+	}
 }

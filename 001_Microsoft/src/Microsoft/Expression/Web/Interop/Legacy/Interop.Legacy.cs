@@ -106,7 +106,7 @@ namespace Microsoft.Expression.Web.Interop.Legacy
 		[In, MarshalAs(UnmanagedType.Interface)] CommandBarButton Ctrl,
 		[In, Out] ref bool CancelDefault);
 
-	[ComEventInterface(typeof(_CommandBarButtonEvents), typeof(_CommandBarButtonEvents)), TypeIdentifier("21a56163-9798-4ab6-b550-56238adbacfb", "Microsoft.Expression.Web.Interop.Legacy._CommandBarButtonEvents_Event"), CompilerGenerated, ComImport]
+	[ComEventInterface(typeof(_CommandBarButtonEvents), typeof(_CommandBarButtonEvents)), TypeIdentifier("21a56163-9798-4ab6-b550-56238adbacfb", "Microsoft.Expression.Web.Interop.Legacy._CommandBarButtonEvents_Event"), CompilerGenerated]
 	public interface _CommandBarButtonEvents_Event
 	{
 		event _CommandBarButtonEvents_ClickEventHandler Click;
@@ -127,5 +127,30 @@ namespace Microsoft.Expression.Web.Interop.Legacy
 			[DispId(0)][return: MarshalAs(UnmanagedType.Interface)]
 			get;
 		}
+	}
+
+	[Guid("D0C14A2E-F75B-4214-9BE5-6FE1C0E94260"), CompilerGenerated, TypeIdentifier, ComImport]
+	public interface CommandBars : _CommandBars
+	{
+	}
+
+	[Guid("3312D125-7633-4F05-B450-9C5077146144"), CompilerGenerated, TypeIdentifier, ComImport]
+	public interface CommandBarButton
+	{
+	}
+
+	[Guid("175CF61E-588B-421F-A422-1541AEBBB51B"), CompilerGenerated, TypeIdentifier, ComImport]
+	public interface _IMsoDispObj
+	{
+	}
+
+	[Guid("7D07591E-9460-498B-9D7C-925C652507CE"), CompilerGenerated, TypeIdentifier, ComImport]
+	public interface _IMsoOleAccDispObj
+	{
+	}
+
+	[Guid("881DD53A-8761-4787-A09A-19ED7DF99415"), CompilerGenerated, TypeIdentifier, ComImport]
+	public interface IAccessible
+	{
 	}
 }
