@@ -33,8 +33,8 @@ namespace ExpressionWeb
             {
                 string name = tag.Groups[1].Value.ToUpperInvariant();
                 elements.Add(new HostElement(name, elements.Count, OuterHtml(html, tag)));
-                Match source = Source.Match(tag.Value);
-                if (name == "IFRAME" && source.Success)
+                Match source = name == "IFRAME" ? Source.Match(tag.Value) : Match.Empty;
+                if (source.Success)
                 {
                     string frame = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), source.Groups[1].Value));
                     window.Frames.Add(new HostDocument(frame).window);
@@ -72,7 +72,7 @@ namespace ExpressionWeb
                 throw new InvalidOperationException(FileName + " has no element " + index);
             }
 
-            window.Event = new HostEvent(elements[index]);
+            window.@event = new HostEvent(elements[index]);
             foreach (HTMLDocumentEvents sink in sinks.Values.ToArray())
             {
                 sink.onclick();
@@ -149,11 +149,9 @@ namespace ExpressionWeb
 
         public List<HostWindow> Frames { get; } = new List<HostWindow>();
 
-        public EventObject Event { get; set; }
-
         public IHTMLDocument2 document => Document;
 
-        public EventObject @event => Event;
+        public EventObject @event { get; set; }
 
         public int length => Frames.Count;
 
