@@ -40,6 +40,7 @@ namespace ToolTipsAddin.Tests
             var document = new HostDocument(path);
             File.Delete(path);
             var handler = new AddInDocEventHandler(document, addin);
+            Assert.True(handler.ondragstart());
 
             handler.Disconnect();
             document.Click(0);

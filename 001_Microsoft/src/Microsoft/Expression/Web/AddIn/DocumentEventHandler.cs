@@ -153,7 +153,7 @@ namespace Microsoft.Expression.Web.AddIn
         /// <returns><c>true</c> to allow the default actions, otherwise <c>false</c>.</returns>
         public virtual bool ondragstart()
         {
-            return false;
+            return true;
         }
 
         /// <summary>
