@@ -40,7 +40,7 @@ namespace ToolTipsAddin {
     #region DELEGATES
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     delegate System.IntPtr d_DefineFunction(
-        int libObj,
+        System.IntPtr libObj,
         [MarshalAs(UnmanagedType.LPStr)] string Name,
         System.IntPtr Ccall,
         int nArgs);
@@ -62,10 +62,10 @@ namespace ToolTipsAddin {
     delegate System.IntPtr d_GetAPIVersion();
     
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    delegate string d_GetDocContent();
+    delegate System.IntPtr d_GetDocContent();
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    delegate string d_GetDocPath();
+    delegate System.IntPtr d_GetDocPath();
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     delegate System.IntPtr d_GetNumOfTargets();

@@ -40,7 +40,7 @@ namespace ToolTips
     // CCALLBACK FUNCTION PROTOTYPES
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate IntPtr d_DefineFunction(int libObj, [MarshalAs(UnmanagedType.LPStr)] string Name, IntPtr Ccall, int nArgs);
+    internal delegate IntPtr d_DefineFunction(IntPtr libObj, [MarshalAs(UnmanagedType.LPStr)] string Name, IntPtr Ccall, int nArgs);
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     internal delegate IntPtr d_DefineSites();
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -48,9 +48,9 @@ namespace ToolTips
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     internal delegate IntPtr d_GetAPIVersion();
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate string d_GetDocContent();
+    internal delegate IntPtr d_GetDocContent();
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate string d_GetDocPath();
+    internal delegate IntPtr d_GetDocPath();
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     internal delegate IntPtr d_GetNumOfTargets();
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
