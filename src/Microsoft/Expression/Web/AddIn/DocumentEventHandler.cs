@@ -17,7 +17,7 @@ namespace Microsoft.Expression.Web.AddIn
         public DesignerDocument Document { get; private set; }
         private IConnectionPoint DocumentConnectionPoint { get; set; }
         private int DocumentConnectionCookie { get; set; }
-        private static System.Guid interfaceGuid = typeof(HTMLDocumentEvents).GUID;
+        private static Guid interfaceGuid = typeof(HTMLDocumentEvents).GUID;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="DocumentEventHandler"/>

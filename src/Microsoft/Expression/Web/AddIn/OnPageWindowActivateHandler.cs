@@ -52,7 +52,7 @@ namespace Microsoft.Expression.Web.AddIn
                 {
                     docEventHandlers.Clear();
 
-                    AttachNestedDocumentEventHanders(
+                    AttachNestedDocumentEventHandlers(
                             ref docEventHandlers,
                             doc);
 
@@ -66,7 +66,7 @@ namespace Microsoft.Expression.Web.AddIn
 
             if (documentChanged != null)
             {
-                documentChanged((DesignerDocument)doc);
+                documentChanged(doc);
             }
         }
 
@@ -86,7 +86,7 @@ namespace Microsoft.Expression.Web.AddIn
             }
         }
 
-        private void AttachNestedDocumentEventHanders(
+        private void AttachNestedDocumentEventHandlers(
             ref List<DocumentEventHandler> handlerList,
             DesignerDocument doc)
         {
@@ -109,9 +109,9 @@ namespace Microsoft.Expression.Web.AddIn
             for (int i = 0; i < framesLen; i++)
             {
                 object idx = i;
-                var window = (Microsoft.Expression.Web.Interop.Designer.IHTMLWindow2)frames.item(ref idx);
+                var window = (IHTMLWindow2)frames.item(ref idx);
                 var curr = (DesignerDocument)window.document;
-                AttachNestedDocumentEventHanders(ref handlerList, curr);
+                AttachNestedDocumentEventHandlers(ref handlerList, curr);
             }
         }
     }
