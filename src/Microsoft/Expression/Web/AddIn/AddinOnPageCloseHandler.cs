@@ -4,16 +4,16 @@ using System;
 namespace Microsoft.Expression.Web.AddIn
 {
     /// <summary>
-    /// Set of events related to the IDE.
+    /// Handles the Application's OnPageClose event.
     /// </summary>
     public class AddinOnPageCloseHandler
     {
         /// <summary>
-        /// Member variable.
+        /// The host application.
         /// </summary> 
         private Application application;
         /// <summary>
-        /// Member variable.
+        /// Called with the document of the page that is closing.
         /// </summary>
         private AddinActiveDocumentChanged docChange;
 
